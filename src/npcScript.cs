@@ -18,17 +18,17 @@ public class npcScript : MonoBehaviour {
     /// <summary>
     /// These handlers only log the name of the object involved in the contact.
     /// </summary>
-    void onCollisionEnter2D(Collision2D collision)
+    void OnCollisionEnter2D(Collision2D collision)
     {
         Debug.Log(collision.gameObject.name);
     }
 
-    void onCollisionStay2D(Collision2D collision)
+    void OnCollisionStay2D(Collision2D collision)
     {
         Debug.Log(collision.gameObject.name);
     }
 
-    void onCollisionExit2D(Collision2D collision)
+    void OnCollisionExit2D(Collision2D collision)
     {
         Debug.Log(collision.gameObject.name);
     }

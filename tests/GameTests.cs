@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -26,9 +28,12 @@ public class GameTests
     }
 
     [Fact]
-    public void TouchingTheNpcPutsAHealPromptThatSpaceDismisses()
+    public void TouchingTheNpcLogsThePlayerAndPutsAHealPromptThatSpaceDismisses()
     {
+        var output = new StringWriter();
+        Console.SetOut(output);
         Program.Frame("NPC");
+        Assert.Contains("Player", output.ToString().Split('\n'));
         var prompt = Find("HealQuestion(Clone)");
         Assert.Equal(Find("Player").transform.position, prompt.transform.position);
         Program.Frame("Space");
