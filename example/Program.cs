@@ -75,7 +75,6 @@ public static class Program
         }
         Input.pressed = new HashSet<KeyCode>(keys.Except(Input.held));
         Input.held = keys;
-        Time.deltaTime = 0.016f;
         foreach (var obj in SceneManager.objects.ToList())
         {
             obj.SendMessage("Update");

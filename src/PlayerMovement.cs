@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class PlayerMovement : MonoBehaviour {
 
-    public float walkSpeed = 125f;
+    public float walkSpeed = 2f;
     public Rigidbody2D myRigidBody;
     public GameObject healQuestion;
     public GameObject monster;
@@ -19,20 +19,20 @@ public class PlayerMovement : MonoBehaviour {
         // diagonal movement never happens.
         if (Input.GetKey(KeyCode.UpArrow)) // up
         {
-            // For example, 125 * 0.016 at 60 fps gives about 2 units per second.
-            myRigidBody.velocity = Vector2.up * walkSpeed * Time.deltaTime;
+            // The velocity is in units per second, so the speed is the same at any frame rate.
+            myRigidBody.velocity = Vector2.up * walkSpeed;
         }
         else if (Input.GetKey(KeyCode.DownArrow))
         {
-            myRigidBody.velocity = Vector2.down * walkSpeed * Time.deltaTime;
+            myRigidBody.velocity = Vector2.down * walkSpeed;
         }
         else if (Input.GetKey(KeyCode.LeftArrow))
         {
-            myRigidBody.velocity = Vector2.left * walkSpeed * Time.deltaTime;
+            myRigidBody.velocity = Vector2.left * walkSpeed;
         }
         else if (Input.GetKey(KeyCode.RightArrow))
         {
-            myRigidBody.velocity = Vector2.right * walkSpeed * Time.deltaTime;
+            myRigidBody.velocity = Vector2.right * walkSpeed;
         }
         else
         {

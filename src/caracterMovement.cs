@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class caracterMovement : MonoBehaviour {
 
-    public float walkSpeed = 1000f;
+    public float walkSpeed = 16f;
     public Rigidbody2D myRigidBody;
   
 	// Use this for initialization
@@ -16,20 +16,20 @@ public class caracterMovement : MonoBehaviour {
         // until another arrow key or Space is pressed.
         if (Input.GetKeyDown(KeyCode.UpArrow)) // up
         {
-            // For example, 1000 * 0.016 at about 60 fps gives a speed of 16 units per second.
-            myRigidBody.velocity = Vector2.up * walkSpeed * Time.deltaTime;
+            // The velocity is in units per second, so the speed is the same at any frame rate.
+            myRigidBody.velocity = Vector2.up * walkSpeed;
         }
         else if (Input.GetKeyDown(KeyCode.DownArrow))
         {
-            myRigidBody.velocity = Vector2.down * walkSpeed * Time.deltaTime;
+            myRigidBody.velocity = Vector2.down * walkSpeed;
         }
         else if (Input.GetKeyDown(KeyCode.LeftArrow))
         {
-            myRigidBody.velocity = Vector2.left * walkSpeed * Time.deltaTime;
+            myRigidBody.velocity = Vector2.left * walkSpeed;
         }
         else if (Input.GetKeyDown(KeyCode.RightArrow))
         {
-            myRigidBody.velocity = Vector2.right * walkSpeed * Time.deltaTime;
+            myRigidBody.velocity = Vector2.right * walkSpeed;
         }
         else if (Input.GetKeyDown(KeyCode.Space))
         {

@@ -116,8 +116,6 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) => pressed.Contains(key);
     }
 
-    public static class Time { public static float deltaTime; }
-
     public static class Random
     {
         static System.Random random = new System.Random();

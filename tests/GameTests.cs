@@ -19,10 +19,11 @@ public class GameTests
     public void PlayerWalksOneWayWhileAnArrowIsHeld()
     {
         var body = Find("Player").GetComponent<Rigidbody2D>();
+        var speed = Find("Player").GetComponent<PlayerMovement>().walkSpeed;
         Program.Frame("LeftArrow");
-        Assert.Equal(Vector2.left * (125f * 0.016f), body.velocity);
+        Assert.Equal(Vector2.left * speed, body.velocity);
         Program.Frame("UpArrow LeftArrow");
-        Assert.Equal(Vector2.up * (125f * 0.016f), body.velocity);
+        Assert.Equal(Vector2.up * speed, body.velocity);
         Program.Frame("");
         Assert.Equal(Vector2.zero, body.velocity);
     }
@@ -59,7 +60,7 @@ public class GameTests
         var body = Find("Fighter").GetComponent<Rigidbody2D>();
         Program.Frame("RightArrow");
         Program.Frame("");
-        Assert.Equal(Vector2.right * (1000f * 0.016f), body.velocity);
+        Assert.Equal(Vector2.right * Find("Fighter").GetComponent<caracterMovement>().walkSpeed, body.velocity);
         Program.Frame("Space");
         Assert.Equal(Vector2.zero, body.velocity);
         Assert.Equal("WalkingScene", SceneManager.activeScene);
